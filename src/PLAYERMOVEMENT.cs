@@ -14,8 +14,8 @@ public class PLAYERMOVEMENT : MonoBehaviour
 
     void FixedUpdate()
     {
-        // VelocityChange ignores mass; 2000 * 0.02 fixed step adds 40 units/s each physics tick.
-        rb.AddForce(0, 0, ForwardForce * Time.fixedDeltaTime,ForceMode.VelocityChange);
+        // A force: at mass 1, 2000 * 0.02 adds 0.8 units/s each physics tick.
+        rb.AddForce(0, 0, ForwardForce * Time.fixedDeltaTime,ForceMode.Force);
 
         if (Input.GetKey("d"))
         {

@@ -10,9 +10,9 @@ namespace UnityEngine
     }
     public class Transform { public Vector3 position, aim; public void LookAt(Vector3 at) => aim = at; }
     public class MonoBehaviour { public bool enabled = true; public Transform transform = new(); }
-    public enum ForceMode { VelocityChange }
-    // Only VelocityChange is called: the vector is added to the velocity, mass ignored.
-    public class Rigidbody { public Vector3 velocity; public void AddForce(float x, float y, float z, ForceMode mode) => velocity = velocity + new Vector3(x, y, z); }
+    public enum ForceMode { VelocityChange, Force }
+    // Force adds the vector times the step, at mass 1.
+    public class Rigidbody { public Vector3 velocity; public void AddForce(float x, float y, float z, ForceMode mode) { float k = mode == ForceMode.Force ? Time.fixedDeltaTime : 1; velocity = velocity + new Vector3(x * k, y * k, z * k); } }
     public class Collider { public string tag; }
     public class Collision { public Collider collider; }
     public static class Time { public static float fixedDeltaTime = 0.02f; }
